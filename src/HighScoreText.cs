@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class HighScoreText : MonoBehaviour {
+
+	public AnimationClip clip;
+	public Transform fireWorks;
+	
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}		
+	
+	public void PlayClip()
+	{
+		animation.clip = clip;
+		animation.Play();		
+	}
+	
+	/// <summary>
+	/// Spawns at the world origin.
+	/// </summary>
+	public void CreateFireWorks()
+	{
+		Instantiate(fireWorks, Vector3.zero, Quaternion.identity);
+	}
+}
