@@ -21,6 +21,7 @@ public class HighScoreText : MonoBehaviour {
 	{
 		animation.clip = clip;
 		animation.Play();		
+		CreateFireWorks();
 	}
 	
 	/// <summary>

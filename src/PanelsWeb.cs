@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PanelsWeb : MonoBehaviour {
+
+	public bool reverse = false;
+}
