@@ -64,6 +64,7 @@ public class SettingsMenu : MonoBehaviour {
 		
 		hiLowText.text = string.Empty;
 		cogTexture.enabled = true;
+		TurnChangeFalse();
 	}
 	
 	IEnumerator SettingsIconLOW()
@@ -78,6 +79,7 @@ public class SettingsMenu : MonoBehaviour {
 		
 		hiLowText.text = string.Empty;
 		cogTexture.enabled = true;
+		TurnChangeFalse();
 	}
 	
 	public void ButtonClick()
@@ -101,8 +103,7 @@ public class SettingsMenu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Nothing in this class calls this, so something else has to reset the flag or every later
-	/// click is ignored.
+	/// Each icon coroutine calls this once the cog is back, so the next click toggles again.
 	/// </summary>
 	public void TurnChangeFalse()
 	{

@@ -24,6 +24,10 @@ public class SwipeScript : MonoBehaviour {
 	
 	public PageDotsScript dotsScript;
 	
+	void Start () {
+		currentMenu = menu1;
+	}
+	
 	public void SetCurrentMenu(Transform newMenu)
 	{
 		currentMenu = newMenu;

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelController : MonoBehaviour {
+
+	// While true, SwipeScript ignores swipes.
+	public bool gameOn = false;
+}
