@@ -5,7 +5,7 @@ public class TutorialTests : EngineTest
 {
 	InstructorScript instructor;
 
-	void Start()
+	void OpenTutorial()
 	{
 		Load("tutScene");
 		Host.Frame(0.1f);
@@ -42,7 +42,7 @@ public class TutorialTests : EngineTest
 	[Fact]
 	public void TheWholeTutorialRunsToTheEnd()
 	{
-		Start();
+		OpenTutorial();
 		Assert.Equal("w", instructor.lable.text);
 		RunUntil(() => instructor.lable.text == "Welcome to the ping tutorial");
 		PassHolds();
@@ -63,7 +63,7 @@ public class TutorialTests : EngineTest
 	[Fact]
 	public void AHoldReleasedEarlyDoesNotPassAndTheNextPressCountsAfresh()
 	{
-		Start();
+		OpenTutorial();
 		RunUntil(() => instructor.rightButton.activeSelf);
 		Hold(instructor.RightPressButtonBoolTrue, 1.5f);
 		instructor.buttonClick();
@@ -78,7 +78,7 @@ public class TutorialTests : EngineTest
 	[Fact]
 	public void ALostBallInAHazzardStepBringsTryAgainAndTheHazzardAgain()
 	{
-		Start();
+		OpenTutorial();
 		PassHolds();
 		RunUntil(() => GameObject.FindGameObjectWithTag("Hazzard") != null, 40);
 		Object.Destroy(GameObject.FindGameObjectWithTag("Ball"));
@@ -92,7 +92,7 @@ public class TutorialTests : EngineTest
 	[Fact]
 	public void EscapeLoadsTheMenu()
 	{
-		Start();
+		OpenTutorial();
 		Host.Frame(0.1f, "escape");
 		Assert.Equal("MenuScene", Application.loadedLevelName);
 	}
