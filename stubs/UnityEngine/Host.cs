@@ -154,15 +154,7 @@ namespace UnityEngine
 		{
 			MethodInfo method = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
-			if(method == null) return;
-			try
-			{
-				method.Invoke(script, args);
-			}
-			catch(TargetInvocationException e)
-			{
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-			}
+			method?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, args, null);
 		}
 	}
 }
