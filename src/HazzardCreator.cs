@@ -93,7 +93,7 @@ public class HazzardCreator : MonoBehaviour {
 	private void ChooseHazzard(Vector3 pos, Quaternion rot)
 	{
 		// Gives a value from 0 to 4. Below level 5, values under 3 give a two-hit hazard (3 in 5)
-		// and the rest give a three-hit one.
+		// and the rest give a three-hit one; from level 5 on, the rest give a four-hit one.
 		int rand = Random.Range(0, 5);
 		
 		if(difficulty.difficultyLevel < 5)
@@ -107,6 +107,8 @@ public class HazzardCreator : MonoBehaviour {
 		{
 			if(rand < 3)
 			{CreateHazzard(2, pos, rot);}
+			else
+			{CreateHazzard(4, pos, rot);}
 		}
 	}
 }

@@ -75,7 +75,7 @@ public class RoundTests : EngineTest
 	}
 
 	[Fact]
-	public void LowLevelsGiveTwoHitHazzardsAndMiddleLevelsTwoOrThree()
+	public void LowLevelsGiveTwoHitHazzardsMiddleLevelsTwoOrThreeAndHighLevelsTwoOrFour()
 	{
 		Load("ClassicScene");
 		Find<SoundController>("SoundController").playAmount = 1000;
@@ -88,6 +88,13 @@ public class RoundTests : EngineTest
 		Find<DifficultyScript>("Difficulty").difficultyLevel = 3;
 		Host.Run(20);
 		Assert.Equal(new[] { 2, 3 }, Hazzards().Select(h => h.life).Distinct().OrderBy(l => l));
+
+		Load("ClassicScene");
+		Find<SoundController>("SoundController").playAmount = 1000;
+		Find<DifficultyScript>("Difficulty").difficultyLevel = 5;
+		Host.Run(20);
+		Assert.Equal(new[] { 2, 4 }, Hazzards().Select(h => h.life).Distinct().OrderBy(l => l));
+		Assert.Contains(Hazzards(), h => h.sRenderer.sprite.name == "green");
 	}
 
 	[Fact]
