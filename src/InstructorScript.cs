@@ -22,7 +22,7 @@ public class InstructorScript : MonoBehaviour {
     float leftPresTime;
     /// <summary>
     /// Completion flags for the two button steps. They are set once and never cleared, and
-    /// LetGoText uses them to pick the next step.
+    /// LetGoText uses them to pick the next step; Update counts no hold for a step already done.
     /// </summary>
     bool rightButtonTask;
     bool leftButtonTask;
@@ -60,8 +60,8 @@ public class InstructorScript : MonoBehaviour {
 
         // A hold counts once the 2-second deadline from RightPressButtonBoolTrue passes while
         // rightPressBool is still true. Releasing earlier calls buttonClick, which clears the
-        // flag, so the hold never completes.
-        if (rightPressBool == true && Time.time > rightPressTime)
+        // flag, so the hold never completes. Once the step is done, holds during play count no more.
+        if (rightPressBool == true && rightButtonTask == false && Time.time > rightPressTime)
         {
             StartCoroutine(LetGoText());
             // This flag is set in the same frame the cheer starts. LetGoText reads it only after
@@ -69,7 +69,7 @@ public class InstructorScript : MonoBehaviour {
             rightButtonTask = true;
         }
 
-        if (leftPressBool == true && Time.time > leftPresTime)
+        if (leftPressBool == true && leftButtonTask == false && Time.time > leftPresTime)
         {
             StartCoroutine(LetGoText());
             leftButtonTask = true;

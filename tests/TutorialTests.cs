@@ -76,6 +76,19 @@ public class TutorialTests : EngineTest
 	}
 
 	[Fact]
+	public void HoldingARotateButtonInPlayDoesNotRestartTheStep()
+	{
+		OpenTutorial();
+		PassHolds();
+		RunUntil(() => GameObject.FindGameObjectWithTag("Ball") != null);
+		Hold(instructor.RightPressButtonBoolTrue, 2.1f);
+		instructor.buttonClick();
+		Assert.True(instructor.ballTaskStart);
+		RunUntil(() => GameObject.FindGameObjectWithTag("Hazzard") != null);
+		Assert.Single(GameObject.FindGameObjectsWithTag("Ball"));
+	}
+
+	[Fact]
 	public void ALostBallInAHazzardStepBringsTryAgainAndTheHazzardAgain()
 	{
 		OpenTutorial();
