@@ -74,25 +74,24 @@ public class RoundTests : EngineTest
 		Assert.Single(Hazzards());
 	}
 
-	[Fact]
-	public void LowLevelsGiveTwoHitHazzardsMiddleLevelsTwoOrThreeAndHighLevelsTwoOrFour()
+	static void SpawnForTwentySecondsAtLevel(int level)
 	{
 		Load("ClassicScene");
 		Find<SoundController>("SoundController").playAmount = 1000;
-		Find<DifficultyScript>("Difficulty").difficultyLevel = 1;
+		Find<DifficultyScript>("Difficulty").difficultyLevel = level;
 		Host.Run(20);
+	}
+
+	[Fact]
+	public void LowLevelsGiveTwoHitHazzardsMiddleLevelsTwoOrThreeAndHighLevelsTwoOrFour()
+	{
+		SpawnForTwentySecondsAtLevel(1);
 		Assert.All(Hazzards(), h => Assert.Equal(2, h.life));
 
-		Load("ClassicScene");
-		Find<SoundController>("SoundController").playAmount = 1000;
-		Find<DifficultyScript>("Difficulty").difficultyLevel = 3;
-		Host.Run(20);
+		SpawnForTwentySecondsAtLevel(3);
 		Assert.Equal(new[] { 2, 3 }, Hazzards().Select(h => h.life).Distinct().OrderBy(l => l));
 
-		Load("ClassicScene");
-		Find<SoundController>("SoundController").playAmount = 1000;
-		Find<DifficultyScript>("Difficulty").difficultyLevel = 5;
-		Host.Run(20);
+		SpawnForTwentySecondsAtLevel(5);
 		Assert.Equal(new[] { 2, 4 }, Hazzards().Select(h => h.life).Distinct().OrderBy(l => l));
 		Assert.Contains(Hazzards(), h => h.sRenderer.sprite.name == "green");
 	}
