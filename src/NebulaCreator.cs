@@ -23,9 +23,8 @@ public class NebulaCreator : MonoBehaviour {
 	
 	public void CreateNebula()
 	{
-		// A nebula is only created at graphics setting 1, which SettingsMenu saves for high
-		// quality.
-		if(settings.settings == 1)
+		// A nebula is only created at the high graphics setting that SettingsMenu saves.
+		if(settings.settings == (int)SettingsMenu.SettingsState.hi)
 		{
 			// The integer overload of Random.Range excludes the upper bound, so the index stays
 			// within the array.

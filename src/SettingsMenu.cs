@@ -55,8 +55,8 @@ public class SettingsMenu : MonoBehaviour {
 		hiLowText.text = "HI";
 		dynamicText.text = "graphics set to high";
 		animation.Play();
-		// 1 is the high value that NebulaCreator checks for.
-		settingsScript.SaveSettings(1);
+		// NebulaCreator checks for this value.
+		settingsScript.SaveSettings((int)SettingsState.hi);
 
 		// The label and cog swap back after two seconds; a second coroutine started sooner can
 		// overlap with this one.
@@ -73,7 +73,7 @@ public class SettingsMenu : MonoBehaviour {
 		hiLowText.text = "LOW";
 		dynamicText.text = "graphics set to low";
 		animation.Play();
-		settingsScript.SaveSettings(0);
+		settingsScript.SaveSettings((int)SettingsState.low);
 
 		yield return new WaitForSeconds(2f);
 		
